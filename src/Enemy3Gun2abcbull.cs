@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component with no behaviour of its own; the enemy 3 firing rules are not applied here.
+/// </summary>
+public class Enemy3Gun2abcbull : MonoBehaviour {
+
+	// Use this for initializationvoid
+	void Start () {
+	
+	}
+	
+	// Update is called once per framevoid
+	void Update () {
+	
+	}
+}

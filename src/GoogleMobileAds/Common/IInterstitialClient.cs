@@ -1,0 +1,32 @@
+using System;
+using GoogleMobileAds.Api;
+
+namespace GoogleMobileAds.Common
+{
+	/// <summary>
+	/// IsLoaded lets a caller check before ShowInterstitial; the events report load results and the
+	/// opening and closing of the ad.
+	/// </summary>
+	public interface IInterstitialClient
+	{
+		event EventHandler<EventArgs> OnAdLoaded;
+
+		event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
+
+		event EventHandler<EventArgs> OnAdOpening;
+
+		event EventHandler<EventArgs> OnAdClosed;
+
+		event EventHandler<EventArgs> OnAdLeavingApplication;
+
+		void CreateInterstitialAd(string adUnitId);
+
+		void LoadAd(AdRequest request);
+
+		bool IsLoaded();
+
+		void ShowInterstitial();
+
+		void DestroyInterstitial();
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+/// <summary>
+/// Marker attribute: the type argument is accepted but not stored.
+/// </summary>
+public sealed class MonoPInvokeCallbackAttribute : Attribute
+{
+	public MonoPInvokeCallbackAttribute(Type type)
+	{
+	}
+}
