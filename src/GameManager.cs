@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.SocialPlatforms;
 /// <summary>
 /// Per-scene controller. It places the player for the stored level, shows the enemies left and
 /// switches between ground and flight controls. It also drives the pause, restart, next, win and
