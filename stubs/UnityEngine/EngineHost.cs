@@ -27,6 +27,12 @@ namespace UnityEngine
         static HashSet<(Collider, Collider)> contacts = new HashSet<(Collider, Collider)>();
         static int frame;
 
+        /// <summary>The object's scripts, for a host that calls their methods as buttons would.</summary>
+        public static List<MonoBehaviour> Scripts(GameObject o)
+        {
+            return o.components.FindAll(c => c is MonoBehaviour).ConvertAll(c => (MonoBehaviour)c);
+        }
+
         public static void ReleaseKey(KeyCode key)
         {
             released.Add(key);
