@@ -568,8 +568,7 @@ public class DetectEnemyScript : MonoBehaviour
 				{
 					if(hit.distance <= ShootingDistance)
 					{
-						// The log text says enemy 1, but this is the enemy 2 check.
-						print ("ENEMY 1 - DISTANCE: " + hit.distance);
+						print ("ENEMY 2 - DISTANCE: " + hit.distance);
 						GameManager.enemy2firing = true;
 					}
 					else if (hit.distance > ShootingDistance)

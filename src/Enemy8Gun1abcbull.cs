@@ -54,6 +54,13 @@ public class Enemy8Gun1abcbull : MonoBehaviour {
 
         }
 	}
+
+    public void WaitForFewSecondToGetPlayerTag()
+    {
+
+
+        shotspawn.LookAt(GameObject.FindGameObjectWithTag("HeartSparkEnemy2").transform);
+    }
     
       IEnumerator Firing()
           {

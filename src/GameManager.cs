@@ -160,7 +160,7 @@ public class GameManager : MonoBehaviour
             //YOU HAVE TO FIRST CHECK IF IT IS UNLOCKED
             if (PlayerPrefs.GetInt("UnLockedLevels") == PlayerPrefs.GetInt("LevelNumber_PPrefs"))
             {
-                temp = PlayerPrefs.GetInt("UnlockedLevels");
+                temp = PlayerPrefs.GetInt("UnLockedLevels");
                 temp++;
                 PlayerPrefs.SetInt("UnLockedLevels", PlayerPrefs.GetInt("LevelNumber_PPrefs") + 1);
 

@@ -60,7 +60,7 @@ public class HealthSliderEnemy : MonoBehaviour
 			if (Enemy1_Health < 0f && Enemy1Alive == true) {
 				Enemy1Alive = false;
 				Enemy1.GetComponent<Animator> ().SetTrigger ("Die");
-				print ("enemy2 taking damage");
+				print ("enemy1 taking damage");
 				GameManager.enemy1firing = false;
 				GameManager.ins.GettingEnemy1_Tag = false;
 
@@ -85,7 +85,7 @@ public class HealthSliderEnemy : MonoBehaviour
 				
 					Enemy1Alive = false;
 					Enemy1.GetComponent<Animator> ().SetTrigger ("Die");
-					print ("enemy4 taking damage");
+					print ("enemy1 taking damage");
 					GameManager.enemy1firing = false;
 					GameManager.ins.GettingEnemy1_Tag = false;
 
