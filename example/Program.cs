@@ -36,13 +36,10 @@ public static class Program
                 else
                     Call(Find(words[0]), words[1], words.Skip(2).ToArray());
             }
-            catch (Exception e) when (!(e is TargetInvocationException))
+            catch (Exception e)
             {
-                Console.WriteLine("error: " + line + ": " + e.Message);
-            }
-            catch (TargetInvocationException e)
-            {
-                Console.WriteLine("error: " + line + ": " + e.InnerException.Message);
+                // A script's own exception comes wrapped by the reflective call.
+                Console.WriteLine("error: " + line + ": " + (e.InnerException ?? e).Message);
             }
         }
     }

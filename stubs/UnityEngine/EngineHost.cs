@@ -26,6 +26,7 @@ namespace UnityEngine
         static HashSet<KeyCode> released = new HashSet<KeyCode>();
         static HashSet<(Collider, Collider)> contacts = new HashSet<(Collider, Collider)>();
         static int frame;
+        static Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
 
         /// <summary>The object's scripts, for a host that calls their methods as buttons would.</summary>
         public static List<MonoBehaviour> Scripts(GameObject o)
@@ -161,10 +162,14 @@ namespace UnityEngine
         /// <summary>Calls a message method by name, whatever its visibility; false if the script has none.</summary>
         static bool Send(MonoBehaviour m, string name, params object[] args)
         {
-            MethodInfo method = null;
-            for (Type t = m.GetType(); method == null && t != typeof(MonoBehaviour); t = t.BaseType)
-                method = Array.Find(t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly),
-                    x => x.Name == name && x.GetParameters().Length == args.Length);
+            MethodInfo method;
+            if (!methods.TryGetValue((m.GetType(), name, args.Length), out method))
+            {
+                for (Type t = m.GetType(); method == null && t != typeof(MonoBehaviour); t = t.BaseType)
+                    method = Array.Find(t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly),
+                        x => x.Name == name && x.GetParameters().Length == args.Length);
+                methods[(m.GetType(), name, args.Length)] = method;
+            }
             if (method == null)
                 return false;
             try
