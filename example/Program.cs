@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using GoogleMobileAds.Common;
 using UnityEngine;
+using UnityEngine.UI;
 
 public static class Program
 {
@@ -33,6 +34,10 @@ public static class Program
                     EngineHost.ReleaseKey(Enum.Parse<KeyCode>(words[1]));
                 else if (words[0] == "move")
                     Find(words[1]).transform.position = new Vector3(Number(words[2]), Number(words[3]), Number(words[4]));
+                else if (words[0] == "slider")
+                    (Find(words[1]).GetComponent<Slider>() ?? throw new ArgumentException(words[1] + " has no Slider")).value = Number(words[2]);
+                else if (words[0] == "show")
+                    Console.WriteLine(Show(Find(words[1])));
                 else
                     Call(Find(words[0]), words[1], words.Skip(2).ToArray());
             }
@@ -66,6 +71,20 @@ public static class Program
             return;
         }
         throw new ArgumentException(target.name + " has no script with a method " + method + " taking " + args.Length + " arguments");
+    }
+
+    /// <summary>One line: where the object stands and faces, its scripts, and its force and texture offset where it has them.</summary>
+    static string Show(GameObject o)
+    {
+        string shown = o.name + " at " + o.transform.position + " forward " + o.transform.forward
+            + string.Concat(EngineHost.Scripts(o).Select(s => " | " + s.GetType().Name + (s.enabled ? " on" : " off")));
+        Rigidbody body = o.GetComponent<Rigidbody>();
+        if (body != null)
+            shown += " | force " + body.force;
+        Renderer renderer = o.GetComponent<Renderer>();
+        if (renderer != null)
+            shown += string.Format(CultureInfo.InvariantCulture, " | offset ({0:F2}, {1:F2})", renderer.material.mainTextureOffset.x, renderer.material.mainTextureOffset.y);
+        return shown;
     }
 
     static string Status()

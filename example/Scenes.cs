@@ -106,6 +106,12 @@ public static class Scenes
                 enemy.AddComponent(Script("Enemy" + n + "Gun2abcbull"));
         }
 
+        // A tunnel on the stored stage, 40 units ahead of the player and beyond every enemy, where
+        // his rockets leave walls.
+        var tunnel = Make("Tunnel", null, StagePosition(level) + player.transform.forward * 40);
+        tunnel.tag = "Tunnel";
+        tunnel.AddComponent<Collider>().size = new Vector3(4, 4, 2);
+
         var plane = new GameObject("Plane");
         plane.AddComponent<AudioSource>();
         var buttons = plane.AddComponent<GamePlayButtons>();

@@ -403,10 +403,15 @@ public class GameTests
         var controller = Obj("Player").GetComponent<Player_Controller>();
         controller.FiringCheck(true);
         Run(2.5f);
-        Assert.Equal(3, Count("Rocket(Clone)"));
+        // Three shots a second apart; a rocket reaches the stage's tunnel after about a second.
+        Assert.Equal(1, Count("Rocket(Clone)"));
+        Assert.Equal(2, Count("Wall(Clone)"));
         controller.FiringCheck(false);
         Run(1.5f);
-        Assert.Equal(3, Count("Rocket(Clone)"));
+        Assert.Equal(0, Count("Rocket(Clone)"));
+        Assert.Equal(3, Count("Wall(Clone)"));
+        // Where the rocket stood when it touched the tunnel, a frame's flight into it.
+        AssertNear(Obj("Tunnel").transform.position, Obj("Wall(Clone)").transform.position, 2);
 
         var target = new GameObject("Target");
         target.transform.position = Obj("Player").transform.position + new Vector3(0, 0.5f, 5);
@@ -419,15 +424,6 @@ public class GameTests
         var shot = UnityEngine.Object.Instantiate(bullet, new Vector3(500, 0, 0), Quaternion.AngleAxis(90, Vector3.up));
         Run(1);
         AssertNear(new Vector3(530, 0, 0), shot.transform.position);
-
-        var tunnel = new GameObject("Tunnel") { tag = "Tunnel" };
-        tunnel.transform.position = new Vector3(-500, 0, 0);
-        tunnel.AddComponent<Collider>();
-        Rocket(tunnel);
-        Run(0.1f);
-        Assert.Equal(3, Count("Rocket(Clone)"));
-        // Where the rocket stood when it touched the tunnel, a frame's flight into it.
-        AssertNear(tunnel.transform.position, Obj("Wall(Clone)").transform.position, 1);
     }
 
     [Fact]
