@@ -410,8 +410,8 @@ public class GameTests
         Run(1.5f);
         Assert.Equal(0, Count("Rocket(Clone)"));
         Assert.Equal(3, Count("Wall(Clone)"));
-        // Where the rocket stood when it touched the tunnel, a frame's flight into it.
-        AssertNear(Obj("Tunnel").transform.position, Obj("Wall(Clone)").transform.position, 2);
+        // Where the rocket stood when it touched the tunnel's near face, a frame's flight into it.
+        AssertNear(Obj("Tunnel").transform.position + new Vector3(0, 0.5f, -1), Obj("Wall(Clone)").transform.position, 1);
 
         var target = new GameObject("Target");
         target.transform.position = Obj("Player").transform.position + new Vector3(0, 0.5f, 5);
