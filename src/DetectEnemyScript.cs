@@ -48,59 +48,88 @@ public class DetectEnemyScript : MonoBehaviour
 
 	/// <summary>
 	/// This is called through Invoke by its method name as a string. Renaming it breaks the call
-	/// without a compile error. Each AppearNInAirControll method expects every tag from Enemy1 up
-	/// to EnemyN to be on an active object.
+	/// without a compile error. Each AppearNInAirControll method looks up the tags from Enemy1 up
+	/// to EnemyN whose GettingEnemyN_Tag flag is still set, as Update does.
 	/// </summary>
 	public void AppearInAirControll()
 	{
+		if (GameManager.ins.GettingEnemy1_Tag == true)
 		GameObject.FindGameObjectWithTag("Enemy1").GetComponent<AirMapMarker>().enabled = true;
+		if (GameManager.ins.GettingEnemy2_Tag == true)
 		GameObject.FindGameObjectWithTag("Enemy2").GetComponent<AirMapMarker>().enabled = true;
 	}
 
 	public void Appear3InAirControll()
 	{
+		if (GameManager.ins.GettingEnemy1_Tag == true)
 		GameObject.FindGameObjectWithTag("Enemy1").GetComponent<AirMapMarker>().enabled = true;
+		if (GameManager.ins.GettingEnemy2_Tag == true)
 		GameObject.FindGameObjectWithTag("Enemy2").GetComponent<AirMapMarker>().enabled = true;
+		if (GameManager.ins.GettingEnemy3_Tag == true)
 		GameObject.FindGameObjectWithTag("Enemy3").GetComponent<AirMapMarker>().enabled = true;
 	}
 
 	public void Appear4InAirControll()
 	{
+		if (GameManager.ins.GettingEnemy1_Tag == true)
 		GameObject.FindGameObjectWithTag("Enemy1").GetComponent<AirMapMarker>().enabled = true;
+		if (GameManager.ins.GettingEnemy2_Tag == true)
 		GameObject.FindGameObjectWithTag("Enemy2").GetComponent<AirMapMarker>().enabled = true;
+		if (GameManager.ins.GettingEnemy3_Tag == true)
 		GameObject.FindGameObjectWithTag("Enemy3").GetComponent<AirMapMarker>().enabled = true;
+		if (GameManager.ins.GettingEnemy4_Tag == true)
 		GameObject.FindGameObjectWithTag("Enemy4").GetComponent<AirMapMarker>().enabled = true;
 	}
 
 	public void Appear5InAirControll()
 	{
+		if (GameManager.ins.GettingEnemy1_Tag == true)
 		GameObject.FindGameObjectWithTag("Enemy1").GetComponent<AirMapMarker>().enabled = true;
+		if (GameManager.ins.GettingEnemy2_Tag == true)
 		GameObject.FindGameObjectWithTag("Enemy2").GetComponent<AirMapMarker>().enabled = true;
+		if (GameManager.ins.GettingEnemy3_Tag == true)
 		GameObject.FindGameObjectWithTag("Enemy3").GetComponent<AirMapMarker>().enabled = true;
+		if (GameManager.ins.GettingEnemy4_Tag == true)
 		GameObject.FindGameObjectWithTag("Enemy4").GetComponent<AirMapMarker>().enabled = true;
+		if (GameManager.ins.GettingEnemy5_Tag == true)
 		GameObject.FindGameObjectWithTag("Enemy5").GetComponent<AirMapMarker>().enabled = true;
 	}
 
 	public void Appear7InAirControll()
 	{
+		if (GameManager.ins.GettingEnemy1_Tag == true)
 		GameObject.FindGameObjectWithTag("Enemy1").GetComponent<AirMapMarker>().enabled = true;
+		if (GameManager.ins.GettingEnemy2_Tag == true)
 		GameObject.FindGameObjectWithTag("Enemy2").GetComponent<AirMapMarker>().enabled = true;
+		if (GameManager.ins.GettingEnemy3_Tag == true)
 		GameObject.FindGameObjectWithTag("Enemy3").GetComponent<AirMapMarker>().enabled = true;
+		if (GameManager.ins.GettingEnemy4_Tag == true)
 		GameObject.FindGameObjectWithTag("Enemy4").GetComponent<AirMapMarker>().enabled = true;
+		if (GameManager.ins.GettingEnemy5_Tag == true)
 		GameObject.FindGameObjectWithTag("Enemy5").GetComponent<AirMapMarker>().enabled = true;
+		if (GameManager.ins.GettingEnemy6_Tag == true)
 		GameObject.FindGameObjectWithTag("Enemy6").GetComponent<AirMapMarker>().enabled = true;
+		if (GameManager.ins.GettingEnemy7_Tag == true)
 		GameObject.FindGameObjectWithTag("Enemy7").GetComponent<AirMapMarker>().enabled = true;
 	}
 
 	public void Appear8InAirControll()
 	{
+		if (GameManager.ins.GettingEnemy1_Tag == true)
 		GameObject.FindGameObjectWithTag("Enemy1").GetComponent<AirMapMarker>().enabled = true;
+		if (GameManager.ins.GettingEnemy2_Tag == true)
 		GameObject.FindGameObjectWithTag("Enemy2").GetComponent<AirMapMarker>().enabled = true;
+		if (GameManager.ins.GettingEnemy3_Tag == true)
 		GameObject.FindGameObjectWithTag("Enemy3").GetComponent<AirMapMarker>().enabled = true;
+		if (GameManager.ins.GettingEnemy4_Tag == true)
 		GameObject.FindGameObjectWithTag("Enemy4").GetComponent<AirMapMarker>().enabled = true;
+		if (GameManager.ins.GettingEnemy5_Tag == true)
 		GameObject.FindGameObjectWithTag("Enemy5").GetComponent<AirMapMarker>().enabled = true;
+		if (GameManager.ins.GettingEnemy6_Tag == true)
 		GameObject.FindGameObjectWithTag("Enemy6").GetComponent<AirMapMarker>().enabled = true;
+		if (GameManager.ins.GettingEnemy7_Tag == true)
 		GameObject.FindGameObjectWithTag("Enemy7").GetComponent<AirMapMarker>().enabled = true;
+		if (GameManager.ins.GettingEnemy8_Tag == true)
 		GameObject.FindGameObjectWithTag("Enemy8").GetComponent<AirMapMarker>().enabled = true;
 	}
 
@@ -136,8 +165,8 @@ public class DetectEnemyScript : MonoBehaviour
 				// Invoke is called again on every frame while both conditions hold, so many
 				// delayed calls can be queued at once. Each one turns the air markers on 2 seconds
 				// after its own frame. The air marker methods enable markers for every enemy tag
-				// in the set, without checking the GettingEnemyN_Tag flags, so each tagged object
-				// needs an AirMapMarker component.
+				// in the set whose GettingEnemyN_Tag flag is set, so each such object needs an
+				// AirMapMarker component.
 				Invoke("AppearInAirControll" , 2);
 				x = 1;
 			}
@@ -504,9 +533,8 @@ public class DetectEnemyScript : MonoBehaviour
 		Debug.DrawRay(Enemy1Pointer.position, fwd*50, Color.cyan);
 
 		RaycastHit hit;
-		// Nothing changes when the ray hits nothing within weaponRange. The firing flag keeps
-		// whatever value it had in an earlier frame, so an enemy that was firing keeps firing
-		// after the ray loses its target.
+		// When the ray hits nothing within weaponRange, the firing flag is cleared, so an enemy
+		// that was firing stops once the ray loses its target.
 		if (Physics.Raycast(Enemy1Emit.transform.position, fwd, out hit, weaponRange))
 		{	
 
@@ -537,6 +565,7 @@ public class DetectEnemyScript : MonoBehaviour
 				hit.rigidbody.AddForce(-hit.normal * hitForce); 
 			}
 		}
+		else GameManager.enemy1firing = false;
 	}
 
 
@@ -583,6 +612,7 @@ public class DetectEnemyScript : MonoBehaviour
 				hit.rigidbody.AddForce(-hit.normal * hitForce); 
 			}
 		}
+		else GameManager.enemy2firing = false;
 	}
 
 
@@ -626,6 +656,7 @@ public class DetectEnemyScript : MonoBehaviour
 				hit.rigidbody.AddForce(-hit.normal * hitForce); 
 			}
 		}
+		else GameManager.enemy3firing = false;
 	}
 
 
@@ -672,6 +703,7 @@ public class DetectEnemyScript : MonoBehaviour
 				hit.rigidbody.AddForce(-hit.normal * hitForce); 
 			}
 		}
+		else GameManager.enemy4firing = false;
 	}
 
 
@@ -717,6 +749,7 @@ public class DetectEnemyScript : MonoBehaviour
 				hit.rigidbody.AddForce(-hit.normal * hitForce); 
 			}
 		}
+		else GameManager.enemy5firing = false;
 	}
 
 
@@ -762,6 +795,7 @@ public class DetectEnemyScript : MonoBehaviour
 				hit.rigidbody.AddForce(-hit.normal * hitForce); 
 			}
 		}
+		else GameManager.enemy6firing = false;
 	}
 
 
@@ -807,6 +841,7 @@ public class DetectEnemyScript : MonoBehaviour
 				hit.rigidbody.AddForce(-hit.normal * hitForce); 
 			}
 		}
+		else GameManager.enemy7firing = false;
 	}
 
 
@@ -851,5 +886,6 @@ public class DetectEnemyScript : MonoBehaviour
 				hit.rigidbody.AddForce(-hit.normal * hitForce); 
 			}
 		}
+		else GameManager.enemy8firing = false;
 	}
 }

@@ -63,6 +63,7 @@ public class Enemy1Gun1abcbull : MonoBehaviour {
     {
 
 
+        if (GameObject.FindGameObjectWithTag("HeartSparkEnemy2") != null)
         shotspawn.LookAt(GameObject.FindGameObjectWithTag("HeartSparkEnemy2").transform);
     }
     

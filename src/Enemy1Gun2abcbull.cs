@@ -62,6 +62,7 @@ public class Enemy1Gun2abcbull : MonoBehaviour {
     {
 
 
+        if (GameObject.FindGameObjectWithTag("HeartSparkEnemy2") != null)
         shotspawn.LookAt(GameObject.FindGameObjectWithTag("HeartSparkEnemy2").transform);
     }
     

@@ -61,6 +61,7 @@ public class Enemy7Gun1abcbull : MonoBehaviour {
     {
 
 
+        if (GameObject.FindGameObjectWithTag("HeartSparkEnemy2") != null)
         shotspawn.LookAt(GameObject.FindGameObjectWithTag("HeartSparkEnemy2").transform);
     }
     

@@ -59,6 +59,7 @@ public class Enemy8Gun1abcbull : MonoBehaviour {
     {
 
 
+        if (GameObject.FindGameObjectWithTag("HeartSparkEnemy2") != null)
         shotspawn.LookAt(GameObject.FindGameObjectWithTag("HeartSparkEnemy2").transform);
     }
     

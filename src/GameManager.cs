@@ -242,7 +242,7 @@ public class GameManager : MonoBehaviour
 
             else if (!Air_controll)
             {
-                CF2Panel.SetActive(true);
+                CF2Panel.SetActive(false);
             Char_health_Panel.SetActive(false);
 
             }

@@ -27,7 +27,7 @@ public class GamePlayButtons : MonoBehaviour
 		// Update is called once per frame
 		void Update ()
 		{
-		AudioSource.PlayOneShot(PlaneSound);
+		if (!AudioSource.isPlaying) { AudioSource.clip = PlaneSound; AudioSource.Play(); }
 			// Flags are not exclusive: with Back and Fwd both set the plane nets (30 - 10) = 20
 			// units/s forward, and Left with Right cancel out.
 			if(Back_Update)

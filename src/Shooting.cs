@@ -26,6 +26,7 @@ public class Shooting : MonoBehaviour {
 
 	public void Firing_Method()
 	{
+		if (Time.time < nextFire) return;
 		nextFire = Time.time + fireRate;
 		Debug.Log ("firing method");
 		Vector3 rayOrigin = fpsCam.ViewportToWorldPoint(new Vector3(0.5f, 0.5f, 0f));

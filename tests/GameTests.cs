@@ -119,6 +119,12 @@ public class GameTests
         Obj("Player").transform.position = Scenes.StagePosition(level);
         Run(0.2f);
         Assert.True(GameManager.enemy1firing);
+        // Beyond weaponRange the rays hit nothing, and the turrets stop as well.
+        Obj("Player").transform.position = Scenes.StagePosition(level) + new Vector3(0, 60, 0);
+        Run(0.2f);
+        Assert.Equal("00000000", Firing());
+        Obj("Player").transform.position = Scenes.StagePosition(level);
+        Run(0.2f);
         GameManager.ins.buttinsarg("Fly");
         Run(0.2f);
         Assert.Equal("00000000", Firing());
@@ -133,6 +139,10 @@ public class GameTests
         target.SetActive(false);
         Run(0.2f);
         target.SetActive(true);
+        Run(2.5f);
+        Assert.Empty(EngineHost.errors);
+        // Missing for longer than two seconds, each retry finds nothing and leaves the aim.
+        target.SetActive(false);
         Run(2.5f);
         Assert.Empty(EngineHost.errors);
     }
@@ -345,6 +355,8 @@ public class GameTests
         buttons.ForwardMovement(true);
         Run(1);
         AssertNear(start + new Vector3(0, 0, 30), plane.position);
+        // The engine sound plays on; no new copy starts each frame.
+        Assert.Equal(1, plane.GetComponent<AudioSource>().started);
         buttons.ForwardMovement(false);
         buttons.BackwardMovement(true);
         Run(1);
@@ -394,6 +406,14 @@ public class GameTests
         Assert.False(MapMarker.MapMIns.isActive);
         Run(0.2f);
         Assert.True(MapMarker.MapMIns.isActive);
+
+        // With Enemy1 gone, the next flight's air markers look up only the enemies left.
+        Rocket(Obj("Enemy1"));
+        Run(2.1f);
+        Assert.Null(Obj("Enemy1"));
+        GameManager.ins.buttinsarg("Fly");
+        Run(2.1f);
+        Assert.Empty(EngineHost.errors);
     }
 
     [Fact]
@@ -419,6 +439,12 @@ public class GameTests
         var body = target.AddComponent<Rigidbody>();
         Shooting.ins.Firing_Method();
         AssertNear(new Vector3(0, 0, 50), body.force);
+        // Within fireRate a second shot is refused; after it, the gun fires again.
+        Shooting.ins.Firing_Method();
+        AssertNear(new Vector3(0, 0, 50), body.force);
+        Run(0.3f);
+        Shooting.ins.Firing_Method();
+        AssertNear(new Vector3(0, 0, 100), body.force);
 
         var bullet = Obj("Enemy2").GetComponent<Enemy2Gun1abcbull>().Bullet_To_shot;
         var shot = UnityEngine.Object.Instantiate(bullet, new Vector3(500, 0, 0), Quaternion.AngleAxis(90, Vector3.up));

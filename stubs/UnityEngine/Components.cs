@@ -18,11 +18,23 @@ namespace UnityEngine
 
     public class AudioSource : Behaviour
     {
+        public AudioClip clip;
         public AudioClip lastOneShot;
+        /// <summary>The stand-in's clips have no length, so the clip that Play starts keeps playing.</summary>
+        public bool isPlaying;
+        /// <summary>How many sounds Play and PlayOneShot have started.</summary>
+        public int started;
+
+        public void Play()
+        {
+            isPlaying = true;
+            started++;
+        }
 
         public void PlayOneShot(AudioClip clip)
         {
             lastOneShot = clip;
+            started++;
         }
     }
 
